@@ -20,15 +20,14 @@ public class commons : MonoBehaviour
         // The fade scripts subtract alpha per frame, so their timing depends on this cap.
         Application.targetFrameRate = 60;
 
-        // These counters are reset on every Awake, even in copies that are destroyed right after.
-        PlayerPrefs.SetInt("AdViewCT", 0);//インテを画面に出す操作を0に
-        PlayerPrefs.SetInt("ReviewCT", 0);
-
-
-
         //起動時に一回のみ実行するようにフラグで管理
         if (!created)
         {
+            // These counters are reset once a launch, by the first instance only, so the copies in
+            // later scenes keep counting falls and clears.
+            PlayerPrefs.SetInt("AdViewCT", 0);//インテを画面に出す操作を0に
+            PlayerPrefs.SetInt("ReviewCT", 0);
+
 
             //オブジェクトを破壊させない
             DontDestroyOnLoad(this);

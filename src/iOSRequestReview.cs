@@ -1,12 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// Start is empty, so this component does nothing at runtime.
+/// Asks the device for a store review as soon as the RequestStoreReview prefab is created.
 /// </summary>
 public class iOSRequestReview : MonoBehaviour {
 	void Start ()
 	{
-
+		UnityEngine.iOS.Device.RequestStoreReview();
 	}
 
 }

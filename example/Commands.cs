@@ -19,12 +19,11 @@ public static class Commands
             return;
         }
         string name = words.Length > 1 ? words[1] : "";
-        GameObject cube = GameObject.Find("MainCube");
         switch (words[0])
         {
             case "tap":
                 Engine.HoldMouseButton();
-                cube?.GetComponent<CubeKaiten>().GamenClick();
+                GameObject.Find("MainCube")?.GetComponent<CubeKaiten>().GamenClick();
                 break;
             case "wait":
                 for (int frames = (int)Math.Round(float.Parse(name, CultureInfo.InvariantCulture) * 60); frames > 0; frames--)
@@ -33,16 +32,18 @@ public static class Commands
                 }
                 return;
             case "enter":
-                Find(name)?.SendMessage("OnTriggerEnter", cube.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
-                break;
             case "exit":
-                Find(name)?.SendMessage("OnTriggerExit", cube.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
-                break;
             case "hit":
-                Find(name)?.SendMessage("OnCollisionEnter", new Collision(cube), SendMessageOptions.DontRequireReceiver);
-                break;
             case "part":
-                Find(name)?.SendMessage("OnCollisionExit", new Collision(cube), SendMessageOptions.DontRequireReceiver);
+                GameObject touched = Find(name);
+                GameObject player = touched == null ? null : Find("MainCube");
+                if (player != null)
+                {
+                    bool collider = words[0] is "hit" or "part";
+                    string phase = words[0] is "enter" or "hit" ? "Enter" : "Exit";
+                    object contact = collider ? new Collision(player) : player.GetComponent<Collider>();
+                    touched.SendMessage((collider ? "OnCollision" : "OnTrigger") + phase, contact, SendMessageOptions.DontRequireReceiver);
+                }
                 break;
             case "move":
                 float[] at = Array.ConvertAll(words[2..], w => float.Parse(w, CultureInfo.InvariantCulture));

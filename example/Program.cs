@@ -11,6 +11,13 @@ UnityEngine.Engine.RunFrame();
 string line;
 while ((line = Console.ReadLine()) != null)
 {
-    Commands.Run(line);
+    try
+    {
+        Commands.Run(line);
+    }
+    catch (Exception e) when (e is FormatException or IndexOutOfRangeException)
+    {
+        Console.WriteLine($"bad command {line}");
+    }
 }
 return 0;

@@ -91,11 +91,11 @@ namespace UnityEngine
     /// </summary>
     public static class PlayerPrefs
     {
-        const string File = "PlayerPrefs.txt";
+        const string SavedFile = "PlayerPrefs.txt";
         static Dictionary<string, int> values;
 
-        static Dictionary<string, int> Values => values ??= System.IO.File.Exists(File)
-            ? System.IO.File.ReadAllLines(File).Select(l => l.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]))
+        static Dictionary<string, int> Values => values ??= File.Exists(SavedFile)
+            ? File.ReadAllLines(SavedFile).Select(l => l.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]))
             : new Dictionary<string, int>();
 
         public static int GetInt(string key) => Values.TryGetValue(key, out int value) ? value : 0;
@@ -114,7 +114,7 @@ namespace UnityEngine
 
         static void Save()
         {
-            System.IO.File.WriteAllLines(File, values.Select(p => $"{p.Key}={p.Value}"));
+            File.WriteAllLines(SavedFile, values.Select(p => $"{p.Key}={p.Value}"));
         }
     }
 

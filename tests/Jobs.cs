@@ -249,9 +249,9 @@ public class Jobs
     [Fact]
     public void TheEndingAddsUpTheBestGemCountsOfTheStages()
     {
-        string output = Example("Stage1=3\nStage2=10\nStage15=5\nStage16=4", "Ending", "show Endegg");
+        string output = Example("Stage1=5\nStage2=10\nStage3=5\nStage15=2\nStage16=4", "Ending", "show Endegg");
         Assert.Contains("sound: sound13", output);
-        Assert.EndsWith("text 8", Shown(output, "Endegg")[0]);
+        Assert.EndsWith("text 12", Shown(output, "Endegg")[0]);
     }
 
     [Fact]

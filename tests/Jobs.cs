@@ -86,7 +86,7 @@ public class Jobs
         string output = Example("", "Stage1", "enter Houseki01", "tap", "enter Goal", "show Goaleffect01(Clone)", "show CanvasClear", "wait 1.2", "show CanvasClear",
             "wait 1.5", "show CanvasClear", "show star01", "show star02", "show MainCube", "show GoalFlug", "pref Stage1", "pref ReviewCT");
         Assert.Contains("sound: sound03", output);
-        Assert.StartsWith("Goaleffect01(Clone): position (8.00, 1.75, -8.00)", output.Split('\n').First(l => l.StartsWith("Goaleffect01")));
+        Assert.StartsWith("Goaleffect01(Clone): position (8.00, 1.75, -8.00)", Shown(output, "Goaleffect01(Clone)")[0]);
         string[] canvas = Shown(output, "CanvasClear");
         Assert.Contains("canvas disabled", canvas[0]);
         Assert.Contains("canvas enabled", canvas[1]);
@@ -120,7 +120,7 @@ public class Jobs
     {
         string output = Example("", "Stage1", "tap", "wait 0.25", "enter Bakuhatsu01", "show Explosion01(Clone)", "wait 0.5", "tap", "show MainCube",
             "hit Chakuchi", "tap", "wait 0.2");
-        Assert.StartsWith("Explosion01(Clone): position (2.00, 0.00, 0.00)", output.Split('\n').First(l => l.StartsWith("Explosion01")));
+        Assert.StartsWith("Explosion01(Clone): position (2.00, 0.00, 0.00)", Shown(output, "Explosion01(Clone)")[0]);
         int landing = output.IndexOf("MainCube:");
         string jumping = output[output.IndexOf("sound: sound02")..landing];
         Assert.DoesNotContain("sound04", jumping);

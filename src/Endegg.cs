@@ -25,9 +25,7 @@ public class Endegg : MonoBehaviour
         // nothing.
         for (int i = 1; i <= 15; i++)
         {
-            string number = i.ToString();
-
-            string loadStage = "Stage" + number;
+            string loadStage = "Stage" + i;
 
             int LoadHouseki = PlayerPrefs.GetInt(loadStage);
 

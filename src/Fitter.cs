@@ -11,8 +11,7 @@ public class Fitter : MonoBehaviour
             if (!triger01)
             {
                 triger01 = true;
-                GameObject the = GameObject.Find("SoundManegers");
-                the.SendMessage("SE_012");
+                GameObject.Find("SoundManegers").SendMessage("SE_012");
                 // The flag is never cleared, so this object is parented to MainCube only once and
                 // then moves with the cube.
                 GameObject maincube = GameObject.Find("MainCube");

@@ -13,8 +13,7 @@ public class HousekiGet : MonoBehaviour
             if (!triger01)
             {
                 triger01 = true;
-                GameObject the = GameObject.Find("SoundManegers");
-                the.SendMessage("SE_006");
+                GameObject.Find("SoundManegers").SendMessage("SE_006");
                 GameObject.Find("MainCube").SendMessage("Housekiget");
                 // Lifts the gem to local height 3 over two seconds while Update fades it out.
                 transform.DOLocalMove(new Vector3(transform.localPosition.x, 3, transform.localPosition.z) , 2).SetEase(Ease.OutElastic);
@@ -48,8 +47,7 @@ public class HousekiGet : MonoBehaviour
             {
                 // This destroys the parent, not just this object, so the gem must sit under a
                 // parent.
-                GameObject asss = gameObject.transform.parent.gameObject;
-                Destroy(asss);
+                Destroy(transform.parent.gameObject);
 
             }
 

@@ -44,8 +44,7 @@ public class Ochibashi : MonoBehaviour
             if(!triger01)
             {
                 triger01 = true;
-                GameObject the = GameObject.Find("SoundManegers");
-                the.SendMessage("SE_009");
+                GameObject.Find("SoundManegers").SendMessage("SE_009");
                 // Order of steps: the sound plays now, release and spin follow after 0.1 s, fading
                 // starts 0.5 s later, then the floor is destroyed.
                 Invoke("Chien1", 0.1f);

@@ -7,9 +7,8 @@ public class Pre001 : MonoBehaviour
 
     void Start()
     {
-        Transform myTransform = GetComponent<Transform>();
         // Stretches to Y scale 10 over half a second while Update fades the object out.
-        myTransform.DOScaleY(10f, 0.5f);
+        transform.DOScaleY(10f, 0.5f);
         rend = GetComponent<Renderer>();
 
 

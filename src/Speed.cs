@@ -16,10 +16,9 @@ public class Speed : MonoBehaviour
             if (!triger01)
             {
                 triger01 = true;
-                GameObject the = GameObject.Find("SoundManegers");
                 // Sound01 and sb01 are method names set in the inspector for the sound manager and
                 // for MainCube.
-                the.SendMessage(Sound01);
+                GameObject.Find("SoundManegers").SendMessage(Sound01);
                 GameObject.Find("MainCube").SendMessage(sb01);
                 // Raises the marker 3 units above its current height, unlike HousekiGet, which
                 // uses a fixed height.

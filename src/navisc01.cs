@@ -16,7 +16,7 @@ public class navisc01 : MonoBehaviour
                 var navi = GameObject.Find("navinavi02");
                 // Fades the navinavi02 sprite to full alpha over two seconds. Destroying this
                 // trigger keeps the fade from repeating.
-                ShortcutExtensions43.DOFade(navi.gameObject.GetComponent<SpriteRenderer>(), 1, 2);
+                navi.GetComponent<SpriteRenderer>().DOFade(1, 2);
                 Destroy(gameObject);
             }
         }

@@ -16,7 +16,7 @@ public class navisc02 : MonoBehaviour
                 var navi = GameObject.Find("navinavi02");
                 // Fades navinavi02 back out over two seconds. The tween targets the sprite, so it
                 // keeps running after this object is destroyed.
-                ShortcutExtensions43.DOFade(navi.gameObject.GetComponent<SpriteRenderer>(), 0, 2);
+                navi.GetComponent<SpriteRenderer>().DOFade(0, 2);
                 Destroy(gameObject);
             }
         }

@@ -97,14 +97,14 @@ public class CubeKaiten : MonoBehaviour
             {
                 GameObject.Find("SoundManegers").SendMessage("SE_004");
             }
-            GetComponent<Rigidbody>().AddForce(Vector3.up * -1, ForceMode.Impulse);
+            GetComponent<Rigidbody>().AddForce(Vector3.down, ForceMode.Impulse);
             // Rotation is frozen so physics does not turn the cube while RotateAround drives it.
             // MoveCube lifts the freeze when the turn ends.
             GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotationZ | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
             // The pivot is the bottom edge on the +x side. Turning about -z tips the top toward
             // +x.
             rotatePoint = transform.position + new Vector3(cubeSizeHalf, -cubeSizeHalf, 0);
-            rotateAxis = new Vector3(0f, 0f, -1);
+            rotateAxis = Vector3.back;
 
         }
 
@@ -115,12 +115,12 @@ public class CubeKaiten : MonoBehaviour
                 GameObject.Find("SoundManegers").SendMessage("SE_004");
             }
 
-            GetComponent<Rigidbody>().AddForce(Vector3.up * -1, ForceMode.Impulse);
+            GetComponent<Rigidbody>().AddForce(Vector3.down, ForceMode.Impulse);
             GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotationZ | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
             // The pivot is the bottom edge on the -z side. Turning about -x rolls the cube toward
             // -z.
             rotatePoint = transform.position + new Vector3(0f, -cubeSizeHalf, -cubeSizeHalf);
-            rotateAxis = new Vector3(-1f, 0f, 0f);
+            rotateAxis = Vector3.left;
 
         }
 
@@ -131,12 +131,12 @@ public class CubeKaiten : MonoBehaviour
                 GameObject.Find("SoundManegers").SendMessage("SE_004");
             }
 
-            GetComponent<Rigidbody>().AddForce(Vector3.up * -1, ForceMode.Impulse);
+            GetComponent<Rigidbody>().AddForce(Vector3.down, ForceMode.Impulse);
             GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotationZ | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
             // The pivot is the bottom edge on the -x side. Turning about +z rolls the cube toward
             // -x.
             rotatePoint = transform.position + new Vector3(-cubeSizeHalf, -cubeSizeHalf, 0);
-            rotateAxis = new Vector3(0f, 0f, 1f);
+            rotateAxis = Vector3.forward;
 
         }
 
@@ -147,12 +147,12 @@ public class CubeKaiten : MonoBehaviour
                 GameObject.Find("SoundManegers").SendMessage("SE_004");
             }
 
-            GetComponent<Rigidbody>().AddForce(Vector3.up * -1, ForceMode.Impulse);
+            GetComponent<Rigidbody>().AddForce(Vector3.down, ForceMode.Impulse);
             GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotationZ | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
             // The pivot is the bottom edge on the +z side. Turning about +x rolls the cube toward
             // +z.
             rotatePoint = transform.position + new Vector3(0f, -cubeSizeHalf, cubeSizeHalf);
-            rotateAxis = new Vector3(1f, 0f, 0f);
+            rotateAxis = Vector3.right;
 
         }
 
@@ -619,7 +619,7 @@ public class CubeKaiten : MonoBehaviour
         {
 
             GameObject storeReviewOb = (GameObject)Resources.Load("RequestStoreReview");
-            Instantiate(storeReviewOb, new Vector3(0, 0, 0), Quaternion.identity);
+            Instantiate(storeReviewOb, Vector3.zero, Quaternion.identity);
         }
         PlayerPrefs.SetInt("ReviewCT", reviewCT);
         // Stars on the clear screen appear 0.3 s apart, one for each gem collected.
